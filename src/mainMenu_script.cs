@@ -100,14 +100,14 @@ public class mainMenu_script : MonoBehaviour {
         else
         {
             GUI.skin = guiskin_windowNewGame;
-            Rect b1 = new Rect();
-            b1.width = Screen.width / 10 * 9f;
-            b1.height = Screen.height / 10 * 9f;
-            b1.x = Screen.width / 20;
-            b1.y = Screen.height / 20;
+            Rect windowRect = new Rect();
+            windowRect.width = Screen.width / 10 * 9f;
+            windowRect.height = Screen.height / 10 * 9f;
+            windowRect.x = Screen.width / 20;
+            windowRect.y = Screen.height / 20;
             // The window rectangle covers 90% of the screen. Controls drawn in myWindow1 are
             // placed relative to this window, not to the screen.
-            GUI.Window(0, b1, myWindow1, string.Empty);
+            GUI.Window(0, windowRect, myWindow1, string.Empty);
         }
 	}
     void myWindow1(int ID)
