@@ -105,12 +105,12 @@ public class mainMenu_script : MonoBehaviour {
             windowRect.height = Screen.height / 10 * 9f;
             windowRect.x = Screen.width / 20;
             windowRect.y = Screen.height / 20;
-            // The window rectangle covers 90% of the screen. Controls drawn in myWindow1 are
+            // The window rectangle covers 90% of the screen. Controls drawn in windowNewGame are
             // placed relative to this window, not to the screen.
-            GUI.Window(0, windowRect, myWindow1, string.Empty);
+            GUI.Window(0, windowRect, windowNewGame, string.Empty);
         }
 	}
-    void myWindow1(int ID)
+    void windowNewGame(int ID)
     {
         if (GUI.Button(new Rect((Screen.width / 18), Screen.height * 0.6f, (Screen.width / 3), (Screen.height / 5)), "ok"))
         {
